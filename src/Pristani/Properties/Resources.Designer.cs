@@ -46,5 +46,15 @@ namespace PristaniNaMesici.Properties {
                 resourceCulture = value;
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static global::System.Drawing.Bitmap lunar_lander {
+            get {
+                object obj = ResourceManager.GetObject("lunar_lander", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }
