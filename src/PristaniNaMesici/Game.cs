@@ -43,6 +43,10 @@ namespace PristaniNaMesici
         public bool EngineLeft { get; private set; } = false;
         public bool EngineRight { get; private set; } = false;
 
+        // The engines as the server was last told; UpdateByAutopilot sets the properties above
+        // before it calls UpdateAsync, so the changed flags are found against these.
+        private bool sentUp, sentLeft, sentRight;
+
 
         public const float SizeFromCenterX = 10;
         public const float SizeFromCenterY = 10;
@@ -79,19 +83,19 @@ namespace PristaniNaMesici
             url_b.Append(ID);
             
 
-            if (up != EngineUp)
+            if (up != sentUp)
             {
                 url_b.Append("&");
                 url_b.Append("nahoru=");
                 url_b.Append(up ? 1 : 0);
             }
-            if (left != EngineLeft)
+            if (left != sentLeft)
             {
                 url_b.Append("&");
                 url_b.Append("doleva=");
                 url_b.Append(left ? 1 : 0);
             }
-            if (right != EngineRight)
+            if (right != sentRight)
             {
                 url_b.Append("&");
                 url_b.Append("doprava=");
@@ -103,9 +107,9 @@ namespace PristaniNaMesici
 
             // Stored before the request, so the next call compares against these values even if
             // this one throws.
-            EngineUp = up;
-            EngineRight = right;
-            EngineLeft = left;
+            EngineUp = sentUp = up;
+            EngineRight = sentRight = right;
+            EngineLeft = sentLeft = left;
 
 
 
@@ -279,12 +283,13 @@ namespace PristaniNaMesici
         public async Task<bool> UpdateByAutopilot()
         {
 
-            // Between 4 and 5 the upper engine keeps its previous state, so it does not toggle on
-            // every tick near one threshold.
-            if (Dy > 5)
+            // Dy is negative while falling: falling faster than 5 turns the upper engine on and
+            // slower than 4 off. Between them it keeps its previous state, so it does not toggle
+            // on every tick near one threshold.
+            if (Dy < -5)
                 EngineUp = true;
 
-            if (Dy < 4)
+            if (Dy > -4)
                 EngineUp = false;
 
             // Inside the centre range only drift above 0.5 is countered, Dx > 0 choosing the left

@@ -347,6 +347,7 @@ namespace PristaniNaMesici
             this.Controls.Add(this.label_fuel);
             this.Controls.Add(this.panel_fuel);
             this.Controls.Add(this.panel_landing);
+            this.KeyPreview = true;
             this.MinimumSize = new System.Drawing.Size(600, 500);
             this.Name = "GameForm";
             this.Text = "Lunar Landing | Jane Doe (125)";
