@@ -166,11 +166,12 @@ namespace PristaniNaMesici
 
         void AutoPilotControl()
         {
-            // Thrusts upward only while falling faster than 4 units; otherwise it just polls.
+            // Thrusts upward only while falling faster than 4 units; otherwise it turns the engines
+            // off, as the server keeps an engine on until it is told otherwise.
             if (Modul.Speed.Y < -4)
                 SetMotor(true, false, false);
             else
-                Update($"{Address}/stav?id={ID}");
+                SetMotor(false, false, false);
         }
     }
 }

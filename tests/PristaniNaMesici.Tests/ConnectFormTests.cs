@@ -10,25 +10,28 @@ namespace PristaniNaMesici.Tests
         [Fact]
         public void StartWantsAnAddressWithoutSpacesAndHandsOnTheSettings()
         {
-            using (ConnectForm form = new ConnectForm())
+            Ui.Run(() =>
             {
-                form.Show();
-                Button start = (Button)form.Controls["button_start"];
+                using (ConnectForm form = new ConnectForm())
+                {
+                    form.Show();
+                    Button start = (Button)form.Controls["button_start"];
 
-                form.textBox_address.Text = "";
-                Assert.False(start.Enabled);
-                form.textBox_address.Text = "local host:8000";
-                Assert.False(start.Enabled);
-                form.textBox_address.Text = "localhost:8000";
-                Assert.True(start.Enabled);
+                    form.textBox_address.Text = "";
+                    Assert.False(start.Enabled);
+                    form.textBox_address.Text = "local host:8000";
+                    Assert.False(start.Enabled);
+                    form.textBox_address.Text = "localhost:8000";
+                    Assert.True(start.Enabled);
 
-                form.numericUpDown_speed.Value = 5.7m;
-                start.PerformClick();
+                    form.numericUpDown_speed.Value = 5.7m;
+                    start.PerformClick();
 
-                Assert.True(form.Valid);
-                Assert.Equal("localhost:8000", form.Address);
-                Assert.Equal(5, form.MaxSpeed);
-            }
+                    Assert.True(form.Valid);
+                    Assert.Equal("localhost:8000", form.Address);
+                    Assert.Equal(5, form.MaxSpeed);
+                }
+            });
         }
     }
 }
