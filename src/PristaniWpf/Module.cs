@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
@@ -133,7 +134,7 @@ namespace PristaniNaMesici
         /// <returns>Modul.</returns>
         public static Module FromFile(string fileName)
         {
-            return null;
+            return FromString(File.ReadAllText(fileName));
         }
 
         /// <summary>
