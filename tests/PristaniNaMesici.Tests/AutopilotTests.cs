@@ -1,7 +1,6 @@
 using System.IO;
 using System.Text;
 using System.Threading.Tasks;
-using Stubs;
 using Xunit;
 
 namespace PristaniNaMesici.Tests
@@ -22,8 +21,7 @@ namespace PristaniNaMesici.Tests
         [Fact]
         public async Task TheUpEngineBrakesAFastFallAndStopsForASlowOne()
         {
-            LunarServer server = StandIn.Start(100, 50, 0, 0, 20, 80, 120);
-            try
+            using (StandIn.Start(100, 50, 0, 0, 20, 80, 120))
             {
                 Game game = new Game(StandIn.Address);
                 await game.StartAsync();
@@ -39,17 +37,12 @@ namespace PristaniNaMesici.Tests
                 await Steer(game, "100", "0", "-3");
                 Assert.False(game.EngineUp);
             }
-            finally
-            {
-                server.Stop();
-            }
         }
 
         [Fact]
         public async Task TheSideEnginesWorkAgainstTheDriftAndTheSpeedLimit()
         {
-            LunarServer server = StandIn.Start(100, 50, 0, 0, 20, 80, 120);
-            try
+            using (StandIn.Start(100, 50, 0, 0, 20, 80, 120))
             {
                 Game game = new Game(StandIn.Address);
                 await game.StartAsync();
@@ -66,10 +59,6 @@ namespace PristaniNaMesici.Tests
                 await Steer(limited, "50", "5", "0");
                 Assert.True(limited.EngineLeft);
                 Assert.False(limited.EngineRight);
-            }
-            finally
-            {
-                server.Stop();
             }
         }
     }

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Stubs;
 using Xunit;
 
 namespace PristaniNaMesici.Tests
@@ -11,8 +10,7 @@ namespace PristaniNaMesici.Tests
         {
             Ui.Run(() =>
             {
-                LunarServer server = StandIn.Start(100, 100, 0, 0, 20, 80, 120);
-                try
+                using (StandIn.Start(100, 100, 0, 0, 20, 80, 120))
                 {
                     using (GameForm form = new GameForm(new Game(StandIn.Address)))
                     {
@@ -33,10 +31,6 @@ namespace PristaniNaMesici.Tests
                         Ui.Key(zoom, Ui.WM_KEYUP, Keys.I);
                         Assert.True(up.Checked);
                     }
-                }
-                finally
-                {
-                    server.Stop();
                 }
             });
         }

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Text;
 using System.Threading.Tasks;
-using Stubs;
 using Xunit;
 
 namespace PristaniNaMesici.Tests
@@ -14,8 +13,7 @@ namespace PristaniNaMesici.Tests
         [Fact]
         public async Task StartReadsTheFirstStateAndEnginesStayOnUntilChanged()
         {
-            LunarServer server = StandIn.Start(100, 100, 0, 0, 20, 80, 120);
-            try
+            using (StandIn.Start(100, 100, 0, 0, 20, 80, 120))
             {
                 Game game = new Game(StandIn.Address);
                 await game.StartAsync();
@@ -36,10 +34,6 @@ namespace PristaniNaMesici.Tests
 
                 Assert.True(fuel < 20);
                 Assert.True(game.Fuel < fuel);
-            }
-            finally
-            {
-                server.Stop();
             }
         }
 

@@ -10,20 +10,25 @@ using Stubs;
 namespace PristaniNaMesici.Tests
 {
     /// <summary>
-    /// Starts the stand-in game server for one test, with every lander starting as given, at the
-    /// address that Window asks.
+    /// The stand-in game server for one test, with every lander starting as given, at the
+    /// address that Window asks; disposing it stops it.
     /// </summary>
-    static class StandIn
+    sealed class StandIn : IDisposable
     {
         public const int Port = 8000;
         public const string Address = "localhost:8000";
 
-        public static LunarServer Start(params double[] start)
+        readonly LunarServer server;
+
+        StandIn(double[] start)
         {
-            LunarServer server = new LunarServer(Port, start);
+            server = new LunarServer(Port, start);
             server.Start();
-            return server;
         }
+
+        public static StandIn Start(params double[] start) => new StandIn(start);
+
+        public void Dispose() => server.Stop();
     }
 
     static class Ui

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Stubs;
 using Xunit;
 
 namespace PristaniNaMesici.Tests
@@ -13,8 +12,7 @@ namespace PristaniNaMesici.Tests
         /// </summary>
         static List<string> Fly(bool autoPilot, params double[] start)
         {
-            LunarServer server = StandIn.Start(start);
-            try
+            using (StandIn.Start(start))
             {
                 List<string> ends = new List<string>();
                 Ui.Run(() =>
@@ -31,10 +29,6 @@ namespace PristaniNaMesici.Tests
                     }
                 });
                 return ends;
-            }
-            finally
-            {
-                server.Stop();
             }
         }
 

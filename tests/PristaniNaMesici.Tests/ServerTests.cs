@@ -1,5 +1,4 @@
 using System.IO;
-using Stubs;
 using Xunit;
 
 namespace PristaniNaMesici.Tests
@@ -20,22 +19,16 @@ namespace PristaniNaMesici.Tests
         {
             Assert.False(Server.Connect("http://localhost:1"));
 
-            LunarServer server = StandIn.Start(100, 100, 0, 0, 20, 80, 120);
-            try
+            using (StandIn.Start(100, 100, 0, 0, 20, 80, 120))
             {
                 Assert.True(Server.Connect("http://" + StandIn.Address));
-            }
-            finally
-            {
-                server.Stop();
             }
         }
 
         [Fact]
         public void StartSavesTheAttemptInLands()
         {
-            LunarServer server = StandIn.Start(100, 100, 0, 0, 20, 80, 120);
-            try
+            using (StandIn.Start(100, 100, 0, 0, 20, 80, 120))
             {
                 Server.Connect("http://" + StandIn.Address);
                 string file = "Lands/" + Directory.GetFiles("Lands").Length + ".txt";
@@ -44,10 +37,6 @@ namespace PristaniNaMesici.Tests
 
                 Assert.Equal("1\n100 100\n0 0\n20\n80 120\n", content);
                 Assert.Equal(content, File.ReadAllText(file));
-            }
-            finally
-            {
-                server.Stop();
             }
         }
     }

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
-using Stubs;
 using Xunit;
 
 namespace PristaniNaMesici.Tests
@@ -16,8 +15,7 @@ namespace PristaniNaMesici.Tests
         {
             Ui.Run(() =>
             {
-                LunarServer server = StandIn.Start(100, 100, 0, 0, 20, 80, 120);
-                try
+                using (StandIn.Start(100, 100, 0, 0, 20, 80, 120))
                 {
                     using (Window window = new Window())
                     using (Timer confirm = new Timer { Interval = 50 })
@@ -51,10 +49,6 @@ namespace PristaniNaMesici.Tests
                             ((IDisposable)typeof(Window).GetField("pristani", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window))?.Dispose();
                         }
                     }
-                }
-                finally
-                {
-                    server.Stop();
                 }
             });
         }
