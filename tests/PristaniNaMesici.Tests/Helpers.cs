@@ -49,8 +49,8 @@ namespace PristaniNaMesici.Tests
         }
 
         /// <summary>
-        /// Runs a test of forms on the one thread that all of them share: under Mono a form's
-        /// timers may not tick on a thread other than the one where forms were first used.
+        /// Runs a test of forms on the one thread that all of them share: under Mono the timers of
+        /// a form did not always tick when the tests ran on several threads.
         /// </summary>
         public static void Run(Action test)
         {
