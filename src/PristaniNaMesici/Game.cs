@@ -4,6 +4,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Net.Http;
 using System.IO;
+using System.Globalization;
 
 namespace PristaniNaMesici
 {
@@ -153,7 +154,7 @@ namespace PristaniNaMesici
         /// <summary>
         /// The first line is "Zdar!" (landed), "Krach!" (crashed) or the ID, followed by "X Y", "Dx
         /// Dy", fuel and the zone's "left right". On a terminal line the other fields keep their
-        /// last values. float.Parse follows the current culture's decimal separator.
+        /// last values. The numbers are read with the invariant culture, as the server writes them.
         /// </summary>
         public void ReadDataFromReader(StreamReader reader)
         {
@@ -175,8 +176,8 @@ namespace PristaniNaMesici
                 if (coords.Length != 2)
                     throw new IndexOutOfRangeException("spatny pocet souradnic");
 
-                X = float.Parse(coords[0]);
-                Y = float.Parse(coords[1]);
+                X = float.Parse(coords[0], CultureInfo.InvariantCulture);
+                Y = float.Parse(coords[1], CultureInfo.InvariantCulture);
 
                 line = reader.ReadLine();
                 string[] speed = line.Split(' ');
@@ -185,11 +186,11 @@ namespace PristaniNaMesici
                     throw new IndexOutOfRangeException("spatny pocet souradnic");
 
 
-                Dx = float.Parse(speed[0]);
-                Dy = float.Parse(speed[1]);
+                Dx = float.Parse(speed[0], CultureInfo.InvariantCulture);
+                Dy = float.Parse(speed[1], CultureInfo.InvariantCulture);
 
                 line = reader.ReadLine();
-                Fuel = float.Parse(line);
+                Fuel = float.Parse(line, CultureInfo.InvariantCulture);
 
                 // MaxFuel only grows, so it holds the highest fuel reported so far.
                 if (Fuel > MaxFuel)
@@ -203,8 +204,8 @@ namespace PristaniNaMesici
                     throw new IndexOutOfRangeException("spatny pocet souradnic pristavaciho bodu");
 
 
-                LandingLeft = float.Parse(landing[0]);
-                LandingRight = float.Parse(landing[1]);
+                LandingLeft = float.Parse(landing[0], CultureInfo.InvariantCulture);
+                LandingRight = float.Parse(landing[1], CultureInfo.InvariantCulture);
             }
 
 
@@ -262,7 +263,7 @@ namespace PristaniNaMesici
             get
             {
                 float distance = DistanceToGroundYBottom;
-                return (float) Math.Sqrt(1 - 2 * distance / 7) - 1;
+                return (float) Math.Sqrt(1 + 2 * distance / 7) - 1;
             }
         }
 
@@ -334,10 +335,10 @@ namespace PristaniNaMesici
                 }
 
 
-                // Overall speed, compared below with the signed distance to the centre range.
+                // Overall speed, compared below with the unsigned distance to the centre range.
                 double curr_dist = Math.Sqrt(Dx*Dx + Dy * Dy);
 
-                if (curr_dist > min_dist * 2)
+                if (curr_dist > Math.Abs(min_dist) * 2)
                 {
                     // tohle pomuze se dostat s vetsi rychlosti tam kam chceme
 
@@ -347,7 +348,7 @@ namespace PristaniNaMesici
                     EngineRight = !EngineLeft;
                 }
 
-                if (curr_dist <= min_dist) // fixne areu
+                if (curr_dist <= Math.Abs(min_dist)) // fixne areu
                 {
                     EngineLeft = false;
                     EngineRight = false;

@@ -52,6 +52,10 @@ namespace PristaniNaMesici.Tests
                 await Steer(game, "100", "-2", "0");
                 Assert.False(game.EngineLeft);
                 Assert.True(game.EngineRight);
+                // Right of the pad and slow, as left of it, no side engine fires.
+                await Steer(game, "200", "0", "0");
+                Assert.False(game.EngineLeft);
+                Assert.False(game.EngineRight);
 
                 // Far left of the pad and slow, the autopilot alone would fire nothing.
                 Game limited = new Game(StandIn.Address, 3);

@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -57,6 +59,36 @@ namespace PristaniNaMesici.Tests
             Game game = new Game(StandIn.Address);
 
             Assert.Throws<IndexOutOfRangeException>(() => game.ReadDataFromReader(Reply("1\n100 50 3\n1 -2\n20\n80 120\n")));
+        }
+
+        [Fact]
+        public void NumbersReadTheSameInACzechCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("cs-CZ");
+            try
+            {
+                Game game = new Game(StandIn.Address);
+                game.ReadDataFromReader(Reply("1\n100.5 50\n1 -2.25\n19.5\n80 120\n"));
+
+                Assert.Equal(100.5f, game.X);
+                Assert.Equal(-2.25f, game.Dy);
+                Assert.Equal(19.5f, game.Fuel);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void TheTimeBeforeLandingHoldsHighAboveTheGround()
+        {
+            Game game = new Game(StandIn.Address);
+            game.ReadDataFromReader(Reply("1\n100 30\n0 0\n20\n80 120\n"));
+
+            // 20 above the ground: sqrt(1 + 40 / 7) - 1.
+            Assert.Equal(1.591, game.TimeBeforeLanding, 3);
         }
     }
 }
