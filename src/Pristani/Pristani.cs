@@ -42,6 +42,7 @@ namespace PristaniNaMesici
         }
 
         public event Action<string> End;
+        bool ended;
 
         public Pristani(string address, PictureBox control, bool autoPilot = false)
         {
@@ -52,7 +53,7 @@ namespace PristaniNaMesici
             Modul = new Modul();
 
             // The start request fills ID and the first state before the timer begins polling with
-            // that ID.
+            // that ID; an attempt that the start request already ended is not polled.
             Update(address + "/start");
             timer.Tick += (sender, e) =>
             {
@@ -63,7 +64,8 @@ namespace PristaniNaMesici
                 else
                     Update($"{Address}/stav?id={ID}");
             };
-            timer.Start();
+            if (!ended)
+                timer.Start();
         }
 
         protected void Update(string address)
@@ -102,6 +104,7 @@ namespace PristaniNaMesici
                 // A non-integer first line ends the game and is passed to End as the message. The
                 // timer is stopped first, so no more polls are sent while the handler runs.
                 timer.Stop();
+                ended = true;
                 End?.Invoke(idString);
                 return;
             }

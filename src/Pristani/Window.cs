@@ -26,6 +26,7 @@ namespace PristaniNaMesici
                 pristani = new Pristani("http://localhost:8000", pictureBox, window.AutoPilot);
                 pristani.End += End;
             }
+            window.Dispose();
         }
 
         private void End(string s) => MessageBox.Show(s);
