@@ -26,7 +26,7 @@ namespace PristaniNaMesici
 
         /// <summary>
         /// Key events fill this list on the UI thread, and the update thread reads it through
-        /// IsKeyPressed.
+        /// IsKeyPressed; each of them locks it.
         /// </summary>
         private static List<Key> keyList = new List<Key>();
 
@@ -59,10 +59,11 @@ namespace PristaniNaMesici
             {
                 if (running)
                 {
-                    // Time is the stopwatch's total elapsed time since start, not the gap between
-                    // ticks, so each tick burns more fuel than the one before. For example, after
-                    // 5000 ms the value is 0.05.
-                    module.Update(watch.ElapsedMilliseconds / 100000f);
+                    // Time is the gap since the previous tick in seconds, as the stopwatch restarts
+                    // on every tick; Module.Update burns fuel by the second.
+                    long elapsed = watch.ElapsedMilliseconds;
+                    watch.Restart();
+                    module.Update(elapsed / 1000f);
                 }
                 // A sleep of 20 ms gives roughly 50 updates a second, and each one makes two
                 // server requests.
@@ -216,8 +217,9 @@ namespace PristaniNaMesici
             base.OnKeyDown(e);
             // Auto-repeat fires KeyDown repeatedly while a key is held, and this check keeps each
             // key in the list only once.
-            if (!keyList.Contains(e.Key))
-                keyList.Add(e.Key);
+            lock (keyList)
+                if (!keyList.Contains(e.Key))
+                    keyList.Add(e.Key);
         }
 
         /// <summary>
@@ -226,8 +228,9 @@ namespace PristaniNaMesici
         protected override void OnKeyUp(KeyEventArgs e)
         {
             base.OnKeyUp(e);
-            if (keyList.Contains(e.Key))
-                keyList.Remove(e.Key);
+            lock (keyList)
+                if (keyList.Contains(e.Key))
+                    keyList.Remove(e.Key);
         }
 
         /// <summary>
@@ -237,10 +240,11 @@ namespace PristaniNaMesici
         /// <returns>Vrací true, pokud je klávesa stisknutá, jinak vrací false.</returns>
         public static bool IsKeyPressed(Key key)
         {
-            if (keyList.Contains(key))
-                return true;
-            else
-                return false;
+            lock (keyList)
+                if (keyList.Contains(key))
+                    return true;
+                else
+                    return false;
         }
 
         #endregion

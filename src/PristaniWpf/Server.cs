@@ -45,7 +45,8 @@ namespace PristaniNaMesici
             // The server expects the flags as the query parameters nahoru, doleva and doprava,
             // each 0 or 1. A fresh WebClient is used per call because a WebClient cannot run two
             // requests at once, and this method and GetState are called from two threads.
-            return new WebClient().DownloadString(string.Format("{0}/stav?id={1}&nahoru={2}&doleva={3}&doprava={4}", Address, module.ID, module.Up, module.Left, module.Right));
+            using (WebClient web = new WebClient())
+                return web.DownloadString(string.Format("{0}/stav?id={1}&nahoru={2}&doleva={3}&doprava={4}", Address, module.ID, module.Up, module.Left, module.Right));
         }
 
         /// <summary>
@@ -55,7 +56,8 @@ namespace PristaniNaMesici
         /// <returns>Stav modulu.</returns>
         public static string GetState(Module module)
         {
-            return new WebClient().DownloadString(string.Format("{0}/stav?id={1}", Address, module.ID));
+            using (WebClient web = new WebClient())
+                return web.DownloadString(string.Format("{0}/stav?id={1}", Address, module.ID));
         }
 
         /// <summary>
