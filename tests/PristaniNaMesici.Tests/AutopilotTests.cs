@@ -1,5 +1,3 @@
-using System.IO;
-using System.Text;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -14,7 +12,7 @@ namespace PristaniNaMesici.Tests
         static async Task Steer(Game game, string x, string dx, string dy)
         {
             string state = "1\n" + x + " 50\n" + dx + " " + dy + "\n20\n80 120\n";
-            game.ReadDataFromReader(new StreamReader(new MemoryStream(Encoding.ASCII.GetBytes(state))));
+            game.ReadDataFromReader(GameTests.Reply(state));
             await game.UpdateByAutopilot();
         }
 

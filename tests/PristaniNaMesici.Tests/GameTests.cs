@@ -10,7 +10,7 @@ namespace PristaniNaMesici.Tests
 {
     public class GameTests
     {
-        static StreamReader Reply(string text) => new StreamReader(new MemoryStream(Encoding.ASCII.GetBytes(text)));
+        internal static StreamReader Reply(string text) => new StreamReader(new MemoryStream(Encoding.ASCII.GetBytes(text)));
 
         [Fact]
         public async Task StartReadsTheFirstStateAndEnginesStayOnUntilChanged()
