@@ -336,9 +336,9 @@ namespace PristaniNaMesici
 
 
                 // Overall speed, compared below with the unsigned distance to the centre range.
-                double curr_dist = Math.Sqrt(Dx*Dx + Dy * Dy);
+                double curr_speed = Math.Sqrt(Dx*Dx + Dy * Dy);
 
-                if (curr_dist > Math.Abs(min_dist) * 2)
+                if (curr_speed > Math.Abs(min_dist) * 2)
                 {
                     // tohle pomuze se dostat s vetsi rychlosti tam kam chceme
 
@@ -348,7 +348,7 @@ namespace PristaniNaMesici
                     EngineRight = !EngineLeft;
                 }
 
-                if (curr_dist <= Math.Abs(min_dist)) // fixne areu
+                if (curr_speed <= Math.Abs(min_dist)) // fixne areu
                 {
                     EngineLeft = false;
                     EngineRight = false;
