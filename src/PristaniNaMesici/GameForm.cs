@@ -131,19 +131,19 @@ namespace PristaniNaMesici
                 double m1 = (double)panelWidth / panelHeight;
                 double m2 = (double)panelHeight / panelWidth;
 
-                float currHeight = 2 * Game.DistanceToLandingCenterX;
-                float m2_height = (float)(m2 * currHeight);
-                float currWidth = Game.Y + 20;
-                float m1_width = (float)(m1 * currWidth);
-                // currHeight is the horizontal span (twice the distance to the pad) and currWidth
+                float currWidth = 2 * Game.DistanceToLandingCenterX;
+                float m2_height = (float)(m2 * currWidth);
+                float currHeight = Game.Y + 20;
+                float m1_width = (float)(m1 * currHeight);
+                // currWidth is the horizontal span (twice the distance to the pad) and currHeight
                 // the vertical span (altitude plus 20). Whichever span needs more room sets the
                 // scale. Example: on a 465x405 panel with DistanceToLandingCenterX 50 and Y 80,
                 // both spans are 100. Then m2_height is 87.1, so heightMode is false, and both
                 // ratios come out near 0.247.
-                bool heightMode = currWidth <= m2_height;
+                bool heightMode = currHeight <= m2_height;
 
-                float ratioW = (heightMode ? currHeight : m1_width) / panelWidth;
-                float ratioH = (heightMode ? m2_height : currWidth) / panelHeight;
+                float ratioW = (heightMode ? currWidth : m1_width) / panelWidth;
+                float ratioH = (heightMode ? m2_height : currHeight) / panelHeight;
 
                 gr.ScaleTransform(1f / ratioW, 1f / ratioH);
             }
