@@ -24,7 +24,7 @@ namespace PristaniNaMesici
         {
             // Show the server's speed limit. The control is disabled, so the player cannot change
             // it.
-            numericUpDown_speed_limit.Value = (decimal)Game.MaxSpeed;
+            numericUpDown_speed_limit.Value = Game.MaxSpeed;
             checkBox_ai.Checked = Game.AutopilotActive;
             Game.StartAsync();    
         }
@@ -195,7 +195,7 @@ namespace PristaniNaMesici
             gr.DrawLine(Red,    Game.LandingRight, 0, right, 0);
 
             // Draw lander
-            gr.DrawImage(LanderImage, Game.X - 10, Game.Y - 10, 20, 20);
+            gr.DrawImage(LanderImage, Game.X - Game.SizeFromCenterX, Game.Y - Game.SizeFromCenterY, Game.SizeTotalX, Game.SizeTotalY);
         }
 
         private void checkBox_ai_CheckedChanged(object sender, EventArgs e)

@@ -32,7 +32,7 @@ namespace PristaniNaMesici
                 game.AutopilotActive = true;
                 // Convert ticks per second into a timer interval in milliseconds. For example, 20
                 // ticks gives 50 ms.
-                ms = (int)((decimal)1000 / cf.numericUpDown_ticks.Value);
+                ms = (int)(1000 / cf.numericUpDown_ticks.Value);
 
             } else
             {
