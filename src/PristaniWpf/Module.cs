@@ -86,7 +86,7 @@ namespace PristaniNaMesici
 
         #endregion
 
-        #region Construstor
+        #region Constructor
 
         /// <summary>
         /// Konstruktor modulu.
